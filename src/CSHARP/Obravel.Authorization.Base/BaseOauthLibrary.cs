@@ -15,7 +15,7 @@ namespace Obravel.Authorization.Base
             if (string.IsNullOrEmpty(loginId)) { return false; }
             return Get(type).IsAvailable(deviceId, loginId, accessToken, uuid);
         }
-        public String GetAppId(T type)
+        public string GetAppId(T type)
         {
             return Get(type).AppId;
         }
