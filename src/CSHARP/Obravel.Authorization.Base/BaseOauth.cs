@@ -1,5 +1,3 @@
-using System;
-
 namespace Obravel.Authorization.Base
 {
     public abstract class BaseOauth<T>
